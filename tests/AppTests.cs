@@ -1,0 +1,39 @@
+using System.Windows;
+using System.Windows.Controls;
+using CaldaRa;
+using Telerik.Windows.Controls;
+using Xunit;
+
+public class AppTests
+{
+    /// <summary>Starts the app as the host does and returns it with its page's content border.</summary>
+    private static (App App, Border ContentBorder) Start()
+    {
+        var app = new App();
+        app.RaiseStartup();
+        return (app, (Border)((MainPage)app.RootVisual).FindName("xContentBorder"));
+    }
+
+    private static IEnumerable<Button> Buttons(App app) =>
+        ((Grid)((MainPage)app.RootVisual).Content).Children.OfType<StackPanel>().Single().Children.Cast<Button>();
+
+    private static void Click(App app, string content) =>
+        app.RunInput(() => Buttons(app).Single(b => (string)b.Content == content).PerformClick());
+
+    [Fact]
+    public void EachButtonPutsANewInstanceOfItsSampleIntoTheContentBorder()
+    {
+        var (app, border) = Start();
+        Assert.Equal(new[] { "RadExpressionEditor", "RadChart", "RadRichTextBox" }, Buttons(app).Select(b => b.Content));
+        foreach (var (content, sample) in new[] { ("RadExpressionEditor", typeof(RadExpressionExample)), ("RadChart", typeof(RadChartExample)), ("RadRichTextBox", typeof(RadRichTextBoxExample)) })
+        {
+            Click(app, content);
+            var first = border.Child;
+            Assert.IsType(sample, first);
+            Click(app, content);
+            Assert.IsType(sample, border.Child);
+            Assert.NotSame(first, border.Child);
+        }
+        Assert.IsType<RadRichTextBox>(((RadRichTextBoxExample)border.Child).FindName("xRadRichTextBox"));
+    }
+}
