@@ -120,7 +120,7 @@ namespace CaldaRa
         {
             // Only an expression typed exactly as a predicate over GridDataItem can be used as the
             // filter; any other non-null type leaves the current filter as it is.
-            if (xRadExpression.Expression != null && xRadExpression.Expression.GetType() == typeof(Expression<Func<GridDataItem, bool>>))
+            if (xRadExpression.Expression != null && xRadExpression.Expression is Expression<Func<GridDataItem, bool>>)
             {
                 filterDescriptor.FilteringExpression = (Expression<Func<GridDataItem, bool>>)xRadExpression.Expression;
                 // The descriptor is added only once; later changes simply swap its expression.

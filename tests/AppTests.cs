@@ -36,4 +36,23 @@ public class AppTests
         }
         Assert.IsType<RadRichTextBox>(((RadRichTextBoxExample)border.Child).FindName("xRadRichTextBox"));
     }
+
+    [Fact]
+    public void APredicateTypedIntoTheEditorIsTheGridsOneFilter()
+    {
+        var (app, border) = Start();
+        Click(app, "RadExpressionEditor");
+        var sample = (RadExpressionExample)border.Child;
+        var editor = (RadExpressionEditor)sample.FindName("xRadExpression");
+        var grid = (RadGridView)sample.FindName("xRadGridView");
+        var all = Enumerable.Range(0, 400).ToArray();
+        Assert.Equal(all, grid.Rows.Cast<GridDataItem>().Select(row => row.Id));
+        var ids = new[] { 0, 3, 6, 9 };
+        foreach (var (text, expected) in new[] { ("Id < 10 && BoolValue", ids), ("Id + 1", ids), ("Id <", all), ("", all) })
+        {
+            app.RunInput(() => editor.Type(text));
+            Assert.Equal(expected, grid.Rows.Cast<GridDataItem>().Select(row => row.Id));
+            Assert.True(grid.FilterDescriptors.Count <= 1);
+        }
+    }
 }
