@@ -55,4 +55,17 @@ public class AppTests
             Assert.True(grid.FilterDescriptors.Count <= 1);
         }
     }
+
+    [Fact]
+    public void TheLineChartBreaksAtTheNullsAndTheAreaChartDrawsThemAtZero()
+    {
+        var (app, border) = Start();
+        Click(app, "RadChart");
+        var sample = (RadChartExample)border.Child;
+        var line = (RadChart)sample.FindName("xNullValuesChart");
+        var area = (RadChart)sample.FindName("xNoNullsChart");
+        Assert.Equal(new[] { "1 2", "4 5", "7 8", "10 11", "13 14", "16 17", "19" }, line.Segments.Select(s => string.Join(" ", s.Select(p => p.X))));
+        var lineY = line.Segments.SelectMany(s => s).ToDictionary(p => p.X, p => p.Y);
+        Assert.Equal(Enumerable.Range(0, 20).Select(x => ((double)x, x % 3 == 0 ? 0 : lineY[x])), Assert.Single(area.Segments));
+    }
 }
