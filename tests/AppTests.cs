@@ -68,4 +68,29 @@ public class AppTests
         var lineY = line.Segments.SelectMany(s => s).ToDictionary(p => p.X, p => p.Y);
         Assert.Equal(Enumerable.Range(0, 20).Select(x => ((double)x, x % 3 == 0 ? 0 : lineY[x])), Assert.Single(area.Segments));
     }
+
+    [Fact]
+    public void AnUnhandledErrorIsHandledAndReportedToThePageAfterTheHandler()
+    {
+        var (app, _) = Start();
+        var stdout = Console.Out;
+        var page = new StringWriter();
+        Console.SetOut(page);
+        try
+        {
+            ApplicationUnhandledExceptionEventArgs args = null;
+            string evaluatedDuringHandler = null;
+            app.UnhandledException += (sender, e) => (args, evaluatedDuringHandler) = (e, page.ToString());
+            app.RunInput(() => throw new InvalidOperationException("say \"hi\" \\ now\nnext"));
+            Assert.True(args.Handled);
+            Assert.Equal("", evaluatedDuringHandler);
+            var script = Assert.Single(page.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
+            Assert.StartsWith("throw new Error(\"Unhandled Error in Silverlight Application say 'hi' \\\\ now\\nnext   at ", script);
+            Assert.EndsWith("\");", script);
+        }
+        finally
+        {
+            Console.SetOut(stdout);
+        }
+    }
 }
