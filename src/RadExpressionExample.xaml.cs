@@ -90,7 +90,7 @@ namespace CaldaRa
         /// </summary>
         void RadExpressionExample_Loaded(object sender, RoutedEventArgs e)
         {
-            ObservableCollection<GridDataItem> dataApplications = new ObservableCollection<GridDataItem>();
+            ObservableCollection<GridDataItem> data = new ObservableCollection<GridDataItem>();
             Random rand = new Random();
 
             for (int i = 0; i < 400; i++)
@@ -107,13 +107,13 @@ namespace CaldaRa
                     DoubleValue = rand.NextDouble() * 10000,
                     FloatValue = (float)(rand.NextDouble() * 300)
                 };
-                dataApplications.Add(item);
+                data.Add(item);
             }
 
-            xRadGridView.ItemsSource = dataApplications;
+            xRadGridView.ItemsSource = data;
             // The editor needs a sample item to list the available fields; the collection always
             // holds 400 rows, so index 0 exists.
-            xRadExpression.Item = dataApplications[0];
+            xRadExpression.Item = data[0];
         }
 
         private void xRadExpression_ExpressionChanged(object sender, Telerik.Windows.RadRoutedEventArgs e)
